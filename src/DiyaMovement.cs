@@ -34,10 +34,10 @@ public class DiyaMovement : MonoBehaviour {
 
 	void OnMouseUp (){
 		
-		// A short drag starts circling from angle 90, the top of the circle.
+		// A short drag starts circling from angle pi / 2, the top of the circle.
 		if(deltaTime < holdDelay){	
 			rotate = true;
-			angle = 90;
+			angle = Mathf.PI / 2;
 		}
 	}
 	

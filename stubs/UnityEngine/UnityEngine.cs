@@ -78,14 +78,10 @@ namespace UnityEngine {
 	public class MonoBehaviour : Component {}
 
 	public class AudioSource : Component {
-		public bool isPlaying;
-		public void Play () { Set(true, "plays"); }
-		public void Pause () { Set(false, "pauses"); }
-		public void Stop () { Set(false, "stops"); }
-		void Set (bool playing, string what) {
-			isPlaying = playing;
-			Console.WriteLine(gameObject.name + " " + what);
-		}
+		public void Play () { Say("plays"); }
+		public void Pause () { Say("pauses"); }
+		public void Stop () { Say("stops"); }
+		void Say (string what) { Console.WriteLine(gameObject.name + " " + what); }
 	}
 
 	public class Sprite : Object {}
@@ -107,10 +103,8 @@ namespace UnityEngine {
 	public static class Screen {
 		public static int width = 800;
 		public static int height = 480;
-		static int sleep;
 		public static int sleepTimeout {
-			get { return sleep; }
-			set { sleep = value; Console.WriteLine("Screen.sleepTimeout " + value); }
+			set { Console.WriteLine("Screen.sleepTimeout " + value); }
 		}
 	}
 

@@ -3,7 +3,7 @@ using UnityEngine;
 public class Curtain : MonoBehaviour {
 	public double speed = 1;
 	public Vector3 startPos;
-	private Vector3 scale;
+	private Vector3 position;
 	private bool close;
 	private bool open;
 	void Start () {
@@ -16,17 +16,17 @@ public class Curtain : MonoBehaviour {
 	void Update () {
 		// Moves only after updateCurtainMovement clears close; the curtain is removed past x ±30.
 		if(!close && !open){
-		scale.x = (float)(scale.x + speed);
-		gameObject.transform.position = scale;
-			if(scale.x > 30)
+		position.x = (float)(position.x + speed);
+		gameObject.transform.position = position;
+			if(position.x > 30)
 				Destroy(gameObject);
-			if(scale.x < -30)
+			if(position.x < -30)
 				Destroy(gameObject);
 		}
 	}
 	
 	public void updateCurtainMovement(){
-		scale = gameObject.transform.position;
+		position = gameObject.transform.position;
 		close = false;
 	}
 	

@@ -11,7 +11,7 @@ public class DiyaMovement : MonoBehaviour {
 	/// <summary>
 	/// Counts drag frames, not seconds: each drag frame adds 0.1, so 1.5 is about 15 frames.
 	/// </summary>
-	private double deltaTime;
+	private double holdTime;
 	void Update () {
 		if(rotate){
 			// Angle is in radians, so speed 10 adds 0.01 per frame.
@@ -29,20 +29,20 @@ public class DiyaMovement : MonoBehaviour {
 		mouse.z = 1;
 		Vector3 worldPos = Camera.main.ScreenToWorldPoint(mouse);
 		transform.position = new Vector3(worldPos.x,worldPos.y,0);
-		deltaTime += 0.1f;
+		holdTime += 0.1f;
 	}
 
 	void OnMouseUp (){
 		
 		// A short drag starts circling from angle pi / 2, the top of the circle.
-		if(deltaTime < holdDelay){	
+		if(holdTime < holdDelay){	
 			rotate = true;
 			angle = Mathf.PI / 2;
 		}
 	}
 	
 	void OnMouseDown() {
-		deltaTime=0;
+		holdTime=0;
 		rotate = false;
 	}
 

@@ -6,10 +6,10 @@ public class FlowersAnimation : MonoBehaviour {
 	private double time = 0;
 	private double velocityx = 0.5;
 	private double velocityy = 7;
-    private bool mouseDown = false;    
+    private bool flying = false;    
 	private Vector3 worldPos;
 	void Update () {
-		if(mouseDown){
+		if(flying){
 			double x = velocityx * time + worldPos.x;		
 			// Ballistic arc with half-gravity 5: velocityy 7 peaks near time 0.7.
 			double y = velocityy * time - 5 * time * time + worldPos.y;
@@ -18,7 +18,7 @@ public class FlowersAnimation : MonoBehaviour {
 			// Below y -30 the flower resets to its start with a small random x jitter.
 			if(y < -30){
 				time = 0;			
-				mouseDown = false;
+				flying = false;
 				transform.position = new Vector3(worldPos.x + Random.Range(-0.8f,0.8f),worldPos.y,0);	
 			}
 		}		
@@ -31,7 +31,7 @@ public class FlowersAnimation : MonoBehaviour {
 		worldPos = Camera.main.ScreenToWorldPoint(mouse);		
 		velocityx = Random.Range(velocitymin.x, velocitymax.x);
 		velocityy = Random.Range(velocitymin.y, velocitymax.y);
-		mouseDown = true;
+		flying = true;
 	}
 	
 	void OnMouseDown() {

@@ -13,8 +13,8 @@ public class MainMusicPlayPause : MonoBehaviour {
 		isPlaying = false;
 		// Pins the button near the top-right corner; scale 2.5 gives 25 and 100 pixels in from the
 		// edges.
-		Vector3 mousePosition = new Vector3((float)(Screen.width - 10 * scale),(float)(Screen.height - 40 * scale),1);
-	    Vector3 worldPos = Camera.main.ScreenToWorldPoint(mousePosition);
+		Vector3 screenPos = new Vector3((float)(Screen.width - 10 * scale),(float)(Screen.height - 40 * scale),1);
+	    Vector3 worldPos = Camera.main.ScreenToWorldPoint(screenPos);
 		transform.position = new Vector3(worldPos.x,worldPos.y,0);
 		// Keeps the screen awake while the temple is open.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;

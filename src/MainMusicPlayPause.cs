@@ -34,7 +34,7 @@ public class MainMusicPlayPause : MonoBehaviour {
 		isPlaying = true;
     	SpriteRenderer sr   = (SpriteRenderer)GetComponent (typeof(SpriteRenderer));
 		sr.sprite = playSprite;
-		transform.localScale = new Vector3 ((float)(1 * scale), (float)(1 * scale), 1);
+		transform.localScale = new Vector3 ((float)scale, (float)scale, 1);
     }
 	
 	public void PauseAudio(){
@@ -42,7 +42,7 @@ public class MainMusicPlayPause : MonoBehaviour {
 		isPlaying = false;
 		SpriteRenderer sr   = (SpriteRenderer)GetComponent (typeof(SpriteRenderer));
 		sr.sprite = pauseSprite;
-		transform.localScale = new Vector3 ((float)(1 * scale), (float)(1 * scale), 1);
+		transform.localScale = new Vector3 ((float)scale, (float)scale, 1);
 	}
 	
 	public void StopAudio(){
